@@ -29,8 +29,7 @@ namespace TextKoshou
 			}
 			else 
 			{
-				// No separator before tabName here, unlike the oldID of -1 case.
-				this.Text = newID + " (←" + oldID + ")" + tabName;
+				this.Text = newID + " (←" + oldID + "): " + tabName;
 			}
 		}
 		public TabPageEX(int oldID, int newID, string tabName, string textContents)
