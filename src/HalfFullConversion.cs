@@ -805,15 +805,14 @@ namespace TextKoshou
             StringBuilder sb = new StringBuilder();
 
             char ch;
-            // Despite its name, this flag only records whether the current character has already
-            // been written to the builder; it has nothing to do with surrogate pairs or UTF-32.
-            bool utf32 = false;
+            // Records whether the current character has already been written to the builder.
+            bool converted = false;
 
             for (int i = 0; i < this.originalText.Length; i++)
             {
                 // Reset for every character so that a replacement made for one position never
                 // suppresses the pass-through copy of the next.
-                utf32 = false;
+                converted = false;
                 ch = this.originalText[i];
                 switch (ch)
                 {
@@ -826,12 +825,12 @@ namespace TextKoshou
                             if (this.checkBoxOneSpace.Checked)
                             {
                                 sb.Append(", ");
-                                utf32 = true;
+                                converted = true;
                             }
                             else
                             {
                                 sb.Append(",");
-                                utf32 = true;
+                                converted = true;
                             }
                         }
                         break;
@@ -841,12 +840,12 @@ namespace TextKoshou
                             if (this.checkBoxOneSpace.Checked)
                             {
                                 sb.Append(". ");
-                                utf32 = true;
+                                converted = true;
                             }
                             else
                             {
                                 sb.Append(".");
-                                utf32 = true;
+                                converted = true;
                             }
                         }
                         break;
@@ -859,12 +858,12 @@ namespace TextKoshou
                             if (this.checkBoxOneSpace.Checked)
                             {
                                 sb.Append(". ");
-                                utf32 = true;
+                                converted = true;
                             }
                             else
                             {
                                 sb.Append(".");
-                                utf32 = true;
+                                converted = true;
                             }
                         }
                         break;
@@ -876,12 +875,12 @@ namespace TextKoshou
                             if (this.checkBoxOneSpace.Checked)
                             {
                                 sb.Append(", ");
-                                utf32 = true;
+                                converted = true;
                             }
                             else
                             {
                                 sb.Append(",");
-                                utf32 = true;
+                                converted = true;
                             }
                         }
                         break;
@@ -891,12 +890,12 @@ namespace TextKoshou
                             if (this.checkBoxSpace12.Checked)
                             {
                                 sb.Append("  ");
-                                utf32 = true;
+                                converted = true;
                             }
                             else
                             {
                                 sb.Append(" ");
-                                utf32 = true;
+                                converted = true;
                             }
                         }
                         break;
@@ -905,14 +904,14 @@ namespace TextKoshou
                         if (this.checkBoxParen.Checked)
                         {
                             sb.Append("(");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '）':
                         if (this.checkBoxParen.Checked)
                         {
                             sb.Append(")");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
 
@@ -920,14 +919,14 @@ namespace TextKoshou
                         if (this.checkBoxBrace.Checked)
                         {
                             sb.Append("{");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '｝':
                         if (this.checkBoxBrace.Checked)
                         {
                             sb.Append("}");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
 
@@ -935,14 +934,14 @@ namespace TextKoshou
                         if (this.checkBoxBracket.Checked)
                         {
                             sb.Append("[");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '］':
                         if (this.checkBoxBracket.Checked)
                         {
                             sb.Append("]");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
 
@@ -950,77 +949,77 @@ namespace TextKoshou
                         if (this.checkBoxPlus.Checked)
                         {
                             sb.Append("+");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '－':
                         if (this.checkBoxMinus.Checked)
                         {
                             sb.Append("-");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＊':
                         if (this.checkBoxStar.Checked)
                         {
                             sb.Append("*");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '／':
                         if (this.checkBoxSlash.Checked)
                         {
                             sb.Append("/");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＜':
                         if (this.checkBoxSmaller.Checked)
                         {
                             sb.Append("<");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＝':
                         if (this.checkBoxEqual.Checked)
                         {
                             sb.Append("=");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＞':
                         if (this.checkBoxLarger.Checked)
                         {
                             sb.Append(">");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '：':
                         if (this.checkBoxColon.Checked)
                         {
                             sb.Append(":");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '；':
                         if (this.checkBoxSemiColon.Checked)
                         {
                             sb.Append(";");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '！':
                         if (this.checkBoxExclamation.Checked)
                         {
                             sb.Append("!");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '？':
                         if (this.checkBoxQuestion.Checked)
                         {
                             sb.Append("?");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     // The full-width yen sign becomes a backslash, which is how the yen sign is
@@ -1029,70 +1028,70 @@ namespace TextKoshou
                         if (this.checkBoxYen.Checked)
                         {
                             sb.Append(@"\");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＄':
                         if (this.checkBoxdollar.Checked)
                         {
                             sb.Append("$");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＃':
                         if (this.checkBoxSharp.Checked)
                         {
                             sb.Append("#");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '％':
                         if (this.checkBoxPercent.Checked)
                         {
                             sb.Append("%");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＆':
                         if (this.checkBoxAnd.Checked)
                         {
                             sb.Append("&");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＠':
                         if (this.checkBoxAtmark.Checked)
                         {
                             sb.Append("@");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＿':
                         if (this.checkBoxUnderscore.Checked)
                         {
                             sb.Append("_");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '｜':
                         if (this.checkBoxVerticalBar.Checked)
                         {
                             sb.Append("|");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '＾':
                         if (this.checkBoxHat.Checked)
                         {
                             sb.Append("^");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '～':
                         if (this.checkBoxTilda.Checked)
                         {
                             sb.Append("~");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                 }
@@ -1104,18 +1103,18 @@ namespace TextKoshou
                 if (this.checkBoxAlphabet.Checked && this.dicAlphabetFull2Half.ContainsKey(ch))
                 {
                     sb.Append(this.dicAlphabetFull2Half[ch]);
-                    utf32 = true;
+                    converted = true;
                 }
                 if (this.checkBoxNumbers.Checked && this.dicNumbersFull2Half.ContainsKey(ch))
                 {
                     sb.Append(this.dicNumbersFull2Half[ch]);
-                    utf32 = true;
+                    converted = true;
                 }
 
                 // A character that no enabled rule handled is copied unchanged, so the output
                 // keeps every character the user did not select. Text outside the switch and
                 // dictionaries, such as kana or kanji, always passes through untouched.
-                if (!utf32)
+                if (!converted)
                 {
                     sb.Append(ch);
                 }
@@ -1145,11 +1144,11 @@ namespace TextKoshou
             StringBuilder sb = new StringBuilder();
 
             char ch;
-            bool utf32 = false;
+            bool converted = false;
 
             for (int i = 0; i < this.originalText.Length; i++)
             {
-                utf32 = false;
+                converted = false;
                 ch = this.originalText[i];
 
                 switch (ch)
@@ -1164,12 +1163,12 @@ namespace TextKoshou
                             if (this.checkBoxKutoutenConversionAllowed.Checked)
                             {
                                 sb.Append("、");
-                                utf32 = true;
+                                converted = true;
                             }
                             else
                             {
                                 sb.Append("，");
-                                utf32 = true;
+                                converted = true;
                             }
                         }
                         break;
@@ -1179,12 +1178,12 @@ namespace TextKoshou
                             if (this.checkBoxKutoutenConversionAllowed.Checked)
                             {
                                 sb.Append("。");
-                                utf32 = true;
+                                converted = true;
                             }
                             else
                             {
                                 sb.Append("．");
-                                utf32 = true;
+                                converted = true;
                             }
                         }
                         break;
@@ -1195,126 +1194,126 @@ namespace TextKoshou
                         if (this.checkBoxSpace.Checked)
                         {
                             sb.Append("　");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '(':
                         if (this.checkBoxParen.Checked)
                         {
                             sb.Append("（");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case ')':
                         if (this.checkBoxParen.Checked)
                         {
                             sb.Append("）");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '{':
                         if (this.checkBoxBrace.Checked)
                         {
                             sb.Append("｛");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '}':
                         if (this.checkBoxBrace.Checked)
                         {
                             sb.Append("｝");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '[':
                         if (this.checkBoxBracket.Checked)
                         {
                             sb.Append("［");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case ']':
                         if (this.checkBoxBracket.Checked)
                         {
                             sb.Append("］");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '+':
                         if (this.checkBoxPlus.Checked)
                         {
                             sb.Append("＋");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '-':
                         if (this.checkBoxMinus.Checked)
                         {
                             sb.Append("－");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '*':
                         if (this.checkBoxStar.Checked)
                         {
                             sb.Append("＊");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '/':
                         if (this.checkBoxSlash.Checked)
                         {
                             sb.Append("／");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '<':
                         if (this.checkBoxSmaller.Checked)
                         {
                             sb.Append("＜");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '=':
                         if (this.checkBoxEqual.Checked)
                         {
                             sb.Append("＝");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '>':
                         if (this.checkBoxLarger.Checked)
                         {
                             sb.Append("＞");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case ':':
                         if (this.checkBoxColon.Checked)
                         {
                             sb.Append("：");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case ';':
                         if (this.checkBoxSemiColon.Checked)
                         {
                             sb.Append("；");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '!':
                         if (this.checkBoxExclamation.Checked)
                         {
                             sb.Append("！");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '?':
                         if (this.checkBoxQuestion.Checked)
                         {
                             sb.Append("？");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     // The backslash maps to the full-width yen sign, matching the reverse case in
@@ -1323,70 +1322,70 @@ namespace TextKoshou
                         if (this.checkBoxYen.Checked)
                         {
                             sb.Append("￥");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '$':
                         if (this.checkBoxdollar.Checked)
                         {
                             sb.Append("＄");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '#':
                         if (this.checkBoxSharp.Checked)
                         {
                             sb.Append("＃");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '%':
                         if (this.checkBoxPercent.Checked)
                         {
                             sb.Append("％");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '&':
                         if (this.checkBoxAnd.Checked)
                         {
                             sb.Append("＆");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '@':
                         if (this.checkBoxAtmark.Checked)
                         {
                             sb.Append("＠");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '_':
                         if (this.checkBoxUnderscore.Checked)
                         {
                             sb.Append("＿");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '|':
                         if (this.checkBoxVerticalBar.Checked)
                         {
                             sb.Append("｜");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '^':
                         if (this.checkBoxHat.Checked)
                         {
                             sb.Append("＾");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                     case '~':
                         if (this.checkBoxTilda.Checked)
                         {
                             sb.Append("～");
-                            utf32 = true;
+                            converted = true;
                         }
                         break;
                 }
@@ -1395,15 +1394,15 @@ namespace TextKoshou
                 if (this.checkBoxAlphabet.Checked && this.dicAlphabetHalf2Full.ContainsKey(ch))
                 {
                     sb.Append(this.dicAlphabetHalf2Full[ch]);
-                    utf32 = true;
+                    converted = true;
                 }
                 if (this.checkBoxNumbers.Checked && this.dicNumbersHalf2Full.ContainsKey(ch))
                 {
                     sb.Append(this.dicNumbersHalf2Full[ch]);
-                    utf32 = true;
+                    converted = true;
                 }
 
-                if (!utf32)
+                if (!converted)
                 {
                     sb.Append(ch);
                 }
