@@ -75,7 +75,7 @@ namespace TextKoshou
             this.buttonCommaPeriodSelectAll = new System.Windows.Forms.Button();
             this.buttonCommaPeriodDeSelectAll = new System.Windows.Forms.Button();
             this.buttonGo = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.buttonCancel = new System.Windows.Forms.Button();
             this.checkBoxKutoutenConversionAllowed = new System.Windows.Forms.CheckBox();
             this.groupBoxChars.SuspendLayout();
             this.groupBoxSPsymbol.SuspendLayout();
@@ -538,15 +538,15 @@ namespace TextKoshou
             this.buttonGo.UseVisualStyleBackColor = true;
             this.buttonGo.Click += new System.EventHandler(this.buttonGo_Click);
             // 
-            // button2
+            // buttonCancel
             // 
-            this.button2.Location = new System.Drawing.Point(384, 411);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 4;
-            this.button2.Text = "キャンセル";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.buttonCancel.Location = new System.Drawing.Point(384, 411);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(75, 23);
+            this.buttonCancel.TabIndex = 4;
+            this.buttonCancel.Text = "キャンセル";
+            this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
             // checkBoxKutoutenConversionAllowed
             // 
@@ -563,7 +563,7 @@ namespace TextKoshou
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(482, 445);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.buttonGo);
             this.Controls.Add(this.groupBoxChars);
             this.Controls.Add(this.radioButtonHalf2Full);
@@ -636,7 +636,7 @@ namespace TextKoshou
         private CheckBox checkBoxHat;
         private CheckBox checkBoxVerticalBar;
         private Button buttonGo;
-        private Button button2;
+        private Button buttonCancel;
         private CheckBox checkBoxKutoutenConversionAllowed;
         public bool FormCanceled;
 
@@ -1437,7 +1437,7 @@ namespace TextKoshou
         /// Cancel leaves FormCanceled true and output unchanged, so the caller never receives
         /// partial text.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
 

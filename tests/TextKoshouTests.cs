@@ -59,7 +59,7 @@ namespace TextKoshou.Tests
         [Fact]
         public void CancelKeepsDialogCanceled()
         {
-            HalfFullConversion dialog = Convert(Full, "buttonCommaPeriodSelectAll", "button2");
+            HalfFullConversion dialog = Convert(Full, "buttonCommaPeriodSelectAll", "buttonCancel");
             Assert.True(dialog.FormCanceled);
             Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
             Assert.NotEqual(FullAsHalf, dialog.Result);
@@ -131,7 +131,7 @@ namespace TextKoshou.Tests
             Assert.Equal("2 (←1): 全角半角変換", tab.Text);
             Assert.Equal("AB1", tab.TextContents);
 
-            OnDialog("buttonCommaPeriodSelectAll", "button2");
+            OnDialog("buttonCommaPeriodSelectAll", "buttonCancel");
             Menu(form, "menuItemHalfFullConversion");
             Assert.Equal(2, Tabs(form).TabPages.Count);
             form.Close();
