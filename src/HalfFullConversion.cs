@@ -72,8 +72,8 @@ namespace TextKoshou
             this.checkBoxOneSpace = new System.Windows.Forms.CheckBox();
             this.checkBoxPeriod = new System.Windows.Forms.CheckBox();
             this.checkBoxComma = new System.Windows.Forms.CheckBox();
-            this.buttonCommaPeriodSelectAll = new System.Windows.Forms.Button();
-            this.buttonCommaPeriodDeSelectAll = new System.Windows.Forms.Button();
+            this.buttonSelectAll = new System.Windows.Forms.Button();
+            this.buttonDeSelectAll = new System.Windows.Forms.Button();
             this.buttonGo = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.checkBoxKutoutenConversionAllowed = new System.Windows.Forms.CheckBox();
@@ -508,25 +508,25 @@ namespace TextKoshou
             this.checkBoxComma.Text = "カンマ(,) を変換する";
             this.checkBoxComma.UseVisualStyleBackColor = true;
             // 
-            // buttonCommaPeriodSelectAll
+            // buttonSelectAll
             // 
-            this.buttonCommaPeriodSelectAll.Location = new System.Drawing.Point(12, 411);
-            this.buttonCommaPeriodSelectAll.Name = "buttonCommaPeriodSelectAll";
-            this.buttonCommaPeriodSelectAll.Size = new System.Drawing.Size(75, 23);
-            this.buttonCommaPeriodSelectAll.TabIndex = 1;
-            this.buttonCommaPeriodSelectAll.Text = "全変換選択";
-            this.buttonCommaPeriodSelectAll.UseVisualStyleBackColor = true;
-            this.buttonCommaPeriodSelectAll.Click += new System.EventHandler(this.buttonCommaPeriodSelectAll_Click);
+            this.buttonSelectAll.Location = new System.Drawing.Point(12, 411);
+            this.buttonSelectAll.Name = "buttonSelectAll";
+            this.buttonSelectAll.Size = new System.Drawing.Size(75, 23);
+            this.buttonSelectAll.TabIndex = 1;
+            this.buttonSelectAll.Text = "全変換選択";
+            this.buttonSelectAll.UseVisualStyleBackColor = true;
+            this.buttonSelectAll.Click += new System.EventHandler(this.buttonSelectAll_Click);
             // 
-            // buttonCommaPeriodDeSelectAll
+            // buttonDeSelectAll
             // 
-            this.buttonCommaPeriodDeSelectAll.Location = new System.Drawing.Point(94, 411);
-            this.buttonCommaPeriodDeSelectAll.Name = "buttonCommaPeriodDeSelectAll";
-            this.buttonCommaPeriodDeSelectAll.Size = new System.Drawing.Size(75, 23);
-            this.buttonCommaPeriodDeSelectAll.TabIndex = 2;
-            this.buttonCommaPeriodDeSelectAll.Text = "全解除";
-            this.buttonCommaPeriodDeSelectAll.UseVisualStyleBackColor = true;
-            this.buttonCommaPeriodDeSelectAll.Click += new System.EventHandler(this.buttonCommaPeriodDeSelectAll_Click);
+            this.buttonDeSelectAll.Location = new System.Drawing.Point(94, 411);
+            this.buttonDeSelectAll.Name = "buttonDeSelectAll";
+            this.buttonDeSelectAll.Size = new System.Drawing.Size(75, 23);
+            this.buttonDeSelectAll.TabIndex = 2;
+            this.buttonDeSelectAll.Text = "全解除";
+            this.buttonDeSelectAll.UseVisualStyleBackColor = true;
+            this.buttonDeSelectAll.Click += new System.EventHandler(this.buttonDeSelectAll_Click);
             // 
             // buttonGo
             // 
@@ -568,8 +568,8 @@ namespace TextKoshou
             this.Controls.Add(this.groupBoxChars);
             this.Controls.Add(this.radioButtonHalf2Full);
             this.Controls.Add(this.radioButtonFull2Half);
-            this.Controls.Add(this.buttonCommaPeriodSelectAll);
-            this.Controls.Add(this.buttonCommaPeriodDeSelectAll);
+            this.Controls.Add(this.buttonSelectAll);
+            this.Controls.Add(this.buttonDeSelectAll);
             this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "HalfFullConversion";
             this.Text = "全角半角変換";
@@ -601,8 +601,8 @@ namespace TextKoshou
         private CheckBox checkBoxComma;
         private CheckBox checkBoxOneSpace;
         private CheckBox checkBoxPeriod;
-        private Button buttonCommaPeriodDeSelectAll;
-        private Button buttonCommaPeriodSelectAll;
+        private Button buttonDeSelectAll;
+        private Button buttonSelectAll;
         private GroupBox groupBoxSpace;
         private CheckBox checkBoxSpace12;
         private CheckBox checkBoxSpace;
@@ -754,7 +754,7 @@ namespace TextKoshou
             }
         }
 
-        private void buttonCommaPeriodSelectAll_Click(object sender, EventArgs e)
+        private void buttonSelectAll_Click(object sender, EventArgs e)
         {
             foreach (var item in this.conversionList)
             {
@@ -762,7 +762,7 @@ namespace TextKoshou
             }
         }
 
-        private void buttonCommaPeriodDeSelectAll_Click(object sender, EventArgs e)
+        private void buttonDeSelectAll_Click(object sender, EventArgs e)
         {
             foreach (var item in this.conversionList)
             {

@@ -34,24 +34,24 @@ namespace TextKoshou.Tests
         [Fact]
         public void Full2HalfConvertsSelectedClassesAndPassesKana()
         {
-            Assert.Equal(FullAsHalf, Convert(Full, "buttonCommaPeriodSelectAll", "buttonGo").Result);
+            Assert.Equal(FullAsHalf, Convert(Full, "buttonSelectAll", "buttonGo").Result);
             Assert.Equal("ABc12, 3. 4, 5.   ([{+=?}])*/-<>:;!$#%&@_|^~\\かな",
-                Convert(Full, "buttonCommaPeriodSelectAll", "checkBoxOneSpace", "checkBoxSpace12", "buttonGo").Result);
+                Convert(Full, "buttonSelectAll", "checkBoxOneSpace", "checkBoxSpace12", "buttonGo").Result);
         }
 
         [Fact]
         public void Half2FullFollowsKutoutenOption()
         {
             Assert.Equal("ＡＢｃ１２、３。４　（［｛＋＝？｝］）＊／－＜＞：；！＄＃％＆＠＿｜＾～￥かな",
-                Convert(Half, "radioButtonHalf2Full", "buttonCommaPeriodSelectAll", "buttonGo").Result);
+                Convert(Half, "radioButtonHalf2Full", "buttonSelectAll", "buttonGo").Result);
             Assert.Equal("ＡＢｃ１２，３．４　（［｛＋＝？｝］）＊／－＜＞：；！＄＃％＆＠＿｜＾～￥かな",
-                Convert(Half, "radioButtonHalf2Full", "buttonCommaPeriodSelectAll", "checkBoxKutoutenConversionAllowed", "buttonGo").Result);
+                Convert(Half, "radioButtonHalf2Full", "buttonSelectAll", "checkBoxKutoutenConversionAllowed", "buttonGo").Result);
         }
 
         [Fact]
         public void DeselectAllLeavesTextUnchanged()
         {
-            HalfFullConversion dialog = Convert(Full, "buttonCommaPeriodSelectAll", "buttonCommaPeriodDeSelectAll", "buttonGo");
+            HalfFullConversion dialog = Convert(Full, "buttonSelectAll", "buttonDeSelectAll", "buttonGo");
             Assert.False(dialog.FormCanceled);
             Assert.Equal(Full, dialog.Result);
         }
@@ -59,7 +59,7 @@ namespace TextKoshou.Tests
         [Fact]
         public void CancelKeepsDialogCanceled()
         {
-            HalfFullConversion dialog = Convert(Full, "buttonCommaPeriodSelectAll", "buttonCancel");
+            HalfFullConversion dialog = Convert(Full, "buttonSelectAll", "buttonCancel");
             Assert.True(dialog.FormCanceled);
             Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
             Assert.NotEqual(FullAsHalf, dialog.Result);
@@ -125,13 +125,13 @@ namespace TextKoshou.Tests
         {
             MainForm form = Start();
             ((TabPageEX)Tabs(form).SelectedTab).RTB.Text = "ＡＢ１";
-            OnDialog("buttonCommaPeriodSelectAll", "buttonGo");
+            OnDialog("buttonSelectAll", "buttonGo");
             Menu(form, "menuItemHalfFullConversion");
             TabPageEX tab = (TabPageEX)Tabs(form).SelectedTab;
             Assert.Equal("2 (←1): 全角半角変換", tab.Text);
             Assert.Equal("AB1", tab.TextContents);
 
-            OnDialog("buttonCommaPeriodSelectAll", "buttonCancel");
+            OnDialog("buttonSelectAll", "buttonCancel");
             Menu(form, "menuItemHalfFullConversion");
             Assert.Equal(2, Tabs(form).TabPages.Count);
             form.Close();
